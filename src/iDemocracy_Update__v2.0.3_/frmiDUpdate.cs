@@ -35,7 +35,7 @@ namespace iDemocracy_Update__v2._0._3_
             foreach (FileInfo file in files)
             {
                 temppath = Path.Combine(destdir, file.Name);
-                file.CopyTo(temppath, false);
+                file.CopyTo(temppath, true);
 
             }
             files = null;
@@ -66,7 +66,7 @@ namespace iDemocracy_Update__v2._0._3_
                     File.Delete(browse.SelectedPath + "\\iDemocracy.exe");
                     FileCopy(Application.StartupPath + "\\Resources\\jailbreak112", browse.SelectedPath + "\\jailbreak112", true);
                     FileCopy(Application.StartupPath + "\\Resources\\jailbreak113", browse.SelectedPath + "\\jailbreak113", true);
-                    File.Copy(Application.StartupPath + "\\Resources\\script_plink_jailbreak113.txt", browse.SelectedPath + "\\script_plink_jailbreak113.txt");
+                    File.Copy(Application.StartupPath + "\\Resources\\script_plink_jailbreak113.txt", browse.SelectedPath + "\\script_plink_jailbreak113.txt", true);
                     File.Copy(Application.StartupPath + "\\Resources\\iDemocracy.exe", browse.SelectedPath + "\\iDemocracy.exe");
                     File.WriteAllText(browse.SelectedPath + "\\updatedto.hidden", "2.0.3");
                     

@@ -91,7 +91,9 @@ namespace iDemocracy_Update__v2._0._3_.Tests
             Directory.CreateDirectory(Path.Combine(install, "jailbreak112"));
             File.WriteAllText(Path.Combine(install, "jailbreak112", "old.txt"), "old jailbreak");
 
-            Assert.Equal(2, ClickUpdate(install, DialogResult.OK, DialogResult.OK));
+            // The second run updates a folder that already holds jailbreak113 and the script.
+            for (int run = 0; run < 2; run++)
+                Assert.Equal(2, ClickUpdate(install, DialogResult.OK, DialogResult.OK));
             Assert.Equal(Tree(Path.Combine(resources, "jailbreak112")), Tree(Path.Combine(install, "jailbreak112")));
             Assert.Equal(Tree(Path.Combine(resources, "jailbreak113")), Tree(Path.Combine(install, "jailbreak113")));
             foreach (string name in new[] { "iDemocracy.exe", "script_plink_jailbreak113.txt" })
