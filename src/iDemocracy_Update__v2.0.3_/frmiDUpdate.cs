@@ -12,7 +12,7 @@ namespace iDemocracy_Update__v2._0._3_
             InitializeComponent();
         }
 
-        static void FileCopy(string srcdir, string destdir, Boolean recursive)
+        static void CopyDirectory(string srcdir, string destdir, Boolean recursive)
         {
             DirectoryInfo dir;
             FileInfo[] files;
@@ -48,7 +48,7 @@ namespace iDemocracy_Update__v2._0._3_
                 foreach (DirectoryInfo subdir in dirs)
                 {
                     temppath = Path.Combine(destdir, subdir.Name);
-                    FileCopy(subdir.FullName, temppath, recursive);
+                    CopyDirectory(subdir.FullName, temppath, recursive);
                 }
                 dirs = null;
                 dir = null;
@@ -64,8 +64,8 @@ namespace iDemocracy_Update__v2._0._3_
                 {
                     Directory.Delete(browse.SelectedPath + "\\jailbreak112", true);
                     File.Delete(browse.SelectedPath + "\\iDemocracy.exe");
-                    FileCopy(Application.StartupPath + "\\Resources\\jailbreak112", browse.SelectedPath + "\\jailbreak112", true);
-                    FileCopy(Application.StartupPath + "\\Resources\\jailbreak113", browse.SelectedPath + "\\jailbreak113", true);
+                    CopyDirectory(Application.StartupPath + "\\Resources\\jailbreak112", browse.SelectedPath + "\\jailbreak112", true);
+                    CopyDirectory(Application.StartupPath + "\\Resources\\jailbreak113", browse.SelectedPath + "\\jailbreak113", true);
                     File.Copy(Application.StartupPath + "\\Resources\\script_plink_jailbreak113.txt", browse.SelectedPath + "\\script_plink_jailbreak113.txt", true);
                     File.Copy(Application.StartupPath + "\\Resources\\iDemocracy.exe", browse.SelectedPath + "\\iDemocracy.exe");
                     File.WriteAllText(browse.SelectedPath + "\\updatedto.hidden", "2.0.3");
