@@ -38,7 +38,6 @@ namespace iDemocracy_Update__v2._0._3_
                 file.CopyTo(temppath, true);
 
             }
-            files = null;
 
             if (recursive == true)
             {
@@ -50,8 +49,6 @@ namespace iDemocracy_Update__v2._0._3_
                     temppath = Path.Combine(destdir, subdir.Name);
                     CopyDirectory(subdir.FullName, temppath, recursive);
                 }
-                dirs = null;
-                dir = null;
             }
         }
 
